@@ -548,7 +548,7 @@ public class KitchenBuilder : MonoBehaviour
         // Both indicator children must exist under the part; Range is optional.
         part.ourTransform.Find("Indicators/Yes").gameObject.SetActive(canBuild);
         part.ourTransform.Find("Indicators/No").gameObject.SetActive(!canBuild);
-        part.TurnOutlineOn(canBuild ? OutlineType.CanBuild : OutlineType.CantBuild);
+        part.TurnOutlineOn(canBuild ? OutlineType.Valid : OutlineType.Invalid);
 
 		Transform rangeDisplay = part.ourTransform.Find ("Indicators/Range");
 		if (rangeDisplay != null)

@@ -360,7 +360,7 @@ public class LevelManager : MonoBehaviour
 		LevelOutcome outcome = DetermineLevelOutcome();
 
 		//If scenario player will have to confirm that they are really done with it by pressing the "MARK FOR PUBLICATION" button.
-		if (level.GetLevelType () == LevelType.PlayerCreatedScenario && outcome == LevelOutcome.GoldAward && ApplicationState.scenario.source == WorkshopItemSource.Local) {
+		if (level.GetLevelType () == LevelType.PlayerCreatedScenario && outcome == LevelOutcome.GoldAward && ApplicationState.scenario.source == ScenarioSource.Local) {
 			MarkScenarioAsReadyForPublishing ();
 		}
 		

@@ -734,7 +734,7 @@ public class PartProperties : MonoBehaviour
             else
             {
                 // Find a port of the opposite type on the other pipe container.
-                var pipeConnectionPortType = kitchenPart.GetPortByNumber( num ).type != PipeConnectionPortType.Out ? PipeConnectionPortType.Out : PipeConnectionPortType.In;
+                var pipeConnectionPortType = kitchenPart.GetPortByNumber( num ).type != PipeConnectionPortType.Output ? PipeConnectionPortType.Output : PipeConnectionPortType.Input;
                 for ( var j = 0; j < component.totalPipeConnectionPorts; j++ )
                 {
                     // Skip all connected ports and also any ports that do not have the correct type.

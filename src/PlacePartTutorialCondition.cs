@@ -3,7 +3,7 @@ using UnityEngine;
 
 /// <summary>
 /// Met only when every listed tile holds a part with this internalName and, unless orientation is
-/// None, the required facing. An empty coordinates list is met at once.
+/// Irrelevant, the required facing. An empty coordinates list is met at once.
 /// </summary>
 public class PlacePartTutorialCondition : TutorialCondition
 {
@@ -45,7 +45,7 @@ public class PlacePartTutorialCondition : TutorialCondition
 
     protected bool CheckAngle(KitchenPart part)
     {
-        if (orientation == TutorialConditionPartOrientation.None)
+        if (orientation == TutorialConditionPartOrientation.Irrelevant)
         {
             return true;
         }
@@ -69,7 +69,7 @@ public class PlacePartTutorialCondition : TutorialCondition
             Vector3 pos = kitchen.GetTileCoords(x, y);
 
             GameObject indicator = GameObject.Instantiate(
-                (orientation == TutorialConditionPartOrientation.None
+                (orientation == TutorialConditionPartOrientation.Irrelevant
                     ? tm.partPlacementNoRotationIndicatorPrefab
                     : tm.partPlacementIndicatorPrefab)
                 );
@@ -91,7 +91,7 @@ public class PlacePartTutorialCondition : TutorialCondition
         }
     }
     /// <summary>
-    /// Maps each direction to a facing along the world axes with up as Y; None and any other value
+    /// Maps each direction to a facing along the world axes with up as Y; Irrelevant and any other value
     /// give the identity rotation.
     /// </summary>
     private Quaternion GetOrientationQuaternion()

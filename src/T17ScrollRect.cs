@@ -72,9 +72,9 @@ public class T17ScrollRect : ScrollRect {
 
 			if (ControllerInterface.GetInstance().IsUsingController())
 			{
-				if (InputWrapper.CheckAxis((INPUTACTION)InputAction.UI_D_VERTICAL))
+				if (InputWrapper.CheckAxis(InputAction.UI.Vertical))
 				{
-					Scroll(InputWrapper.GetAxis((INPUTACTION)InputAction.UI_D_VERTICAL));
+					Scroll(InputWrapper.GetAxis(InputAction.UI.Vertical));
 				}
 			}
 

@@ -1,0 +1,6 @@
+/// <summary>
+/// Selects several parts to copy them.
+/// </summary>
+public class CloneTool : AbstractTool
+{
+}

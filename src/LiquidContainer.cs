@@ -1,0 +1,43 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// A part that holds liquids, with pipe ports that pipes connect to.
+/// </summary>
+public class LiquidContainer : KitchenPart
+{
+    public List<PipeConnectionPort> pipeConnectionPorts = new List<PipeConnectionPort>();
+
+    public int totalPipeConnectionPorts
+    {
+        get { return pipeConnectionPorts.Count; }
+    }
+
+    public bool IsPortFree(int number)
+    {
+        return pipeConnectionPorts[number].connectedPart == null;
+    }
+
+    /// <summary>
+    /// -1 when every port is taken.
+    /// </summary>
+    public int GetFirstAvailablePortNumber()
+    {
+        return pipeConnectionPorts.FindIndex(port => port.connectedPart == null);
+    }
+
+    public int GetPortNumber(PipeConnectionPort port)
+    {
+        return pipeConnectionPorts.IndexOf(port);
+    }
+
+    public override void OnAnotherPartRemoved(KitchenPart part)
+    {
+        foreach (PipeConnectionPort port in pipeConnectionPorts)
+        {
+            if (port.connectedPart == part)
+            {
+                port.connectedPart = null;
+            }
+        }
+    }
+}
