@@ -18,11 +18,13 @@ public class LiquidContainer : KitchenPart
     }
 
     /// <summary>
-    /// -1 when every port is taken.
+    /// The first open port (one with a direction), free or taken; -1 when the container has none.
+    /// A pipe that finds no free port of the opposite direction falls back to this one, and is
+    /// warned when it is taken.
     /// </summary>
     public int GetFirstAvailablePortNumber()
     {
-        return pipeConnectionPorts.FindIndex(port => port.connectedPart == null);
+        return pipeConnectionPorts.FindIndex(port => port.type != PipeConnectionPortType.None);
     }
 
     public int GetPortNumber(PipeConnectionPort port)

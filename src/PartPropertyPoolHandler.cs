@@ -146,6 +146,9 @@ public class PartPropertyPoolHandler : MonoBehaviour
     {
         LabelPartPropertyObject row = rowObject.AddComponent<LabelPartPropertyObject>();
         row.Label = NewText(NewChild(NewChild(rowObject.transform, "Content").transform, "Holder").transform, "Label");
+        // The placeholder text a label made in the editor has, so contents that come back empty
+        // differ from it and hide the row the first time too.
+        row.Label.text = "New Text";
         return row;
     }
 
