@@ -76,9 +76,11 @@ public class LevelScene
         level.SetActive(true);
         new GameObject("ScenarioTools").AddComponent<ScenarioTools>();
         GameObject environmentSound = new GameObject("EnvironmentSound");
+        environmentSound.SetActive(false);
         environmentSound.AddComponent<EnvironmentSound>();
         environmentSound.GetComponent<AudioSource>().clip = Clip("kitchenAmbience", 60f);
         environmentSound.GetComponent<AudioSource>().loop = true;
+        environmentSound.SetActive(true);
 
         scene.controllerInterface = new GameObject("ControllerInterface").AddComponent<ControllerInterface>();
         scene.tileCursor = new GameObject("TileCursor").AddComponent<TileCursor>();
@@ -184,6 +186,7 @@ public class LevelScene
         music.radioMusicSource = musicObject.AddComponent<AudioSource>();
         music.introMusicSource = musicObject.AddComponent<AudioSource>();
         music.loopMusicSource = musicObject.AddComponent<AudioSource>();
+        music.loopMusicSource.loop = true;
         music.musicTracks = new[] { Clip("buildTrack1", 120f), Clip("buildTrack2", 120f) };
         music.radioMusicTracks = new[] { Clip("radioTrack1", 120f), Clip("radioTrack2", 120f) };
         music.environmentOverrides = new List<MusicControllerEnvironmentOverride>
