@@ -29,12 +29,12 @@ namespace Rewired
         internal bool Feeds(Controller controller) =>
             controller != null && controller.enabled && controller.isConnected && controllers.ContainsController(controller);
 
-        public bool GetButtonDown(int actionId) => down.Any(d => d.actionId == actionId && Feeds(d.controller));
+        public bool GetButtonDown(int actionId) => down.Any(d => d.actionId == actionId && d.fed && Feeds(d.controller));
 
         /// <summary>Presses last one frame, so a button is held exactly in the frame it goes down.</summary>
         public bool GetButton(int actionId) => GetButtonDown(actionId);
 
-        public bool GetButtonUp(int actionId) => up.Any(d => d.actionId == actionId && Feeds(d.controller));
+        public bool GetButtonUp(int actionId) => up.Any(d => d.actionId == actionId && d.fed && Feeds(d.controller));
 
         /// <summary>The held value of largest magnitude among this player's usable controllers.</summary>
         public float GetAxis(int actionId)
@@ -157,5 +157,7 @@ namespace Rewired
         public Controller controller;
         public float value;
         public long seq;
+        /// <summary>Whether its controller fed the player when the press went down; enabling it later in that frame does not bring the press back.</summary>
+        public bool fed;
     }
 }

@@ -47,13 +47,14 @@ namespace Rewired
         /// <summary>
         /// Presses an action for one frame: GetButtonDown and GetButton are true during the next engine frame,
         /// GetButtonUp during the frame after it. The press comes from the player's first controller of the
-        /// given type; there is no input when that controller is missing or disabled.
+        /// given type; there is no input when that controller is missing, and a disabled one reads as nothing
+        /// but still counts as activity for the last active controller.
         /// </summary>
         public static void PressButton(int actionId, ControllerType from = ControllerType.Keyboard, int playerId = 0)
         {
             var player = PlayerFor(playerId);
             var controller = FirstController(player, from);
-            if (controller == null || !controller.enabled || !controller.isConnected) return;
+            if (controller == null || !controller.isConnected) return;
             player.queued.Add(new DeviceInput { actionId = actionId, controller = controller, value = 1f, seq = ++seq });
         }
 
@@ -92,7 +93,8 @@ namespace Rewired
 
         /// <summary>
         /// Start of an engine frame: queued presses go down, last frame's go up, and the controller whose
-        /// input is the most recent becomes the last active one (held axes count as input every frame).
+        /// input is the most recent becomes the last active one (held axes count as input every frame). A
+        /// disabled controller counts too, so the game can notice the player picked up another device.
         /// </summary>
         internal static void BeginFrame()
         {
@@ -104,12 +106,13 @@ namespace Rewired
                 player.up = player.down;
                 player.down = player.queued;
                 player.queued = new List<DeviceInput>();
+                foreach (var d in player.down) d.fed = player.Feeds(d.controller);
 
                 Controller playerLatest = null;
                 long playerSeq = 0;
                 void Consider(Controller controller, long s)
                 {
-                    if (!player.Feeds(controller) || s <= playerSeq) return;
+                    if (controller == null || !controller.isConnected || !player.controllers.ContainsController(controller) || s <= playerSeq) return;
                     playerLatest = controller;
                     playerSeq = s;
                 }
@@ -121,7 +124,7 @@ namespace Rewired
                 if (playerSeq > latestSeq) { latest = playerLatest; latestSeq = playerSeq; }
             }
             // A mouse that no player holds still moves the pointer and counts as the last active device.
-            if (mouseMovedSeq > latestSeq && mouse.enabled && mouse.isConnected) latest = mouse;
+            if (mouseMovedSeq > latestSeq && mouse.isConnected) latest = mouse;
             mouseMovedSeq = 0;
             if (latest != null) ReInput.controllers.SetLastActive(latest);
         }
