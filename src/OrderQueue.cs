@@ -154,7 +154,7 @@ public class OrderQueue : MonoBehaviour
 
     public bool HasRushHourEnded()
     {
-        return m_bRunning && m_level.specialEvents.Exists(e => e.type == SpecialEventType.RushHour && m_clock >= e.endTime);
+        return m_bRunning && !IsRushHourActive() && m_level.specialEvents.Exists(e => e.type == SpecialEventType.RushHour && m_clock >= e.endTime);
     }
 
     public bool HasAFoodCriticOrderArrived()

@@ -151,7 +151,8 @@ public class PlayLevelTests : GameTest
         }
         s.status.startButton.Press();
         Run(50f);
-        Assert.Equal(new[] { "Rush hour! Orders come in faster.", "The rush hour is over.", "Rush hour! Orders come in faster.", "Everyone wants Fries!" },
+        Assert.Equal(new[] { "Rush hour! Orders come in faster.", "The rush hour is over.", "Rush hour! Orders come in faster.", "The rush hour is over.",
+            "Everyone wants Fries!" },
             ToastManager.shownToasts);
     }
 
