@@ -81,6 +81,7 @@ public class LevelStatus : MonoBehaviour
 
     public void RefreshKitchenBuildStats()
     {
-        fundsText.text = KitchenBuilder.GetInstance().GetTotalKitchenCost().ToString();
+        int usedFunds = KitchenBuilder.GetInstance().GetTotalKitchenCost();
+        fundsText.text = m_level.fundsLimitation > 0 ? usedFunds + " / " + m_level.fundsLimitation : usedFunds.ToString();
     }
 }
