@@ -39,7 +39,7 @@ public class LevelStatus : MonoBehaviour
 
     public void UpdateUI(int usedFunds, int reputation, int acceptedDishes, bool powerExceeded, bool ingredientsExceeded, float timeLeft)
     {
-        fundsText.text = m_level.fundsLimitation > 0 ? usedFunds + " / " + m_level.fundsLimitation : usedFunds.ToString();
+        ShowFunds(usedFunds);
         reputationText.text = reputation.ToString();
         dishesText.text = acceptedDishes + " / " + m_level.numberOfDishes;
         OrderQueue orderQueue = Initializer.GetInstance().orderQueue;
@@ -81,7 +81,11 @@ public class LevelStatus : MonoBehaviour
 
     public void RefreshKitchenBuildStats()
     {
-        int usedFunds = KitchenBuilder.GetInstance().GetTotalKitchenCost();
+        ShowFunds(KitchenBuilder.GetInstance().GetTotalKitchenCost());
+    }
+
+    private void ShowFunds(int usedFunds)
+    {
         fundsText.text = m_level.fundsLimitation > 0 ? usedFunds + " / " + m_level.fundsLimitation : usedFunds.ToString();
     }
 }

@@ -25,9 +25,12 @@ namespace Rewired
         internal List<DeviceInput> up = new List<DeviceInput>();
         internal readonly List<DeviceInput> axes = new List<DeviceInput>();
 
+        /// <summary>Whether the controller is connected and this player's.</summary>
+        internal bool Holds(Controller controller) =>
+            controller != null && controller.isConnected && controllers.ContainsController(controller);
+
         /// <summary>Input only comes from this player's controllers that are enabled and connected.</summary>
-        internal bool Feeds(Controller controller) =>
-            controller != null && controller.enabled && controller.isConnected && controllers.ContainsController(controller);
+        internal bool Feeds(Controller controller) => Holds(controller) && controller.enabled;
 
         public bool GetButtonDown(int actionId) => down.Any(d => d.actionId == actionId && d.fed && Feeds(d.controller));
 

@@ -112,7 +112,7 @@ namespace Rewired
                 long playerSeq = 0;
                 void Consider(Controller controller, long s)
                 {
-                    if (controller == null || !controller.isConnected || !player.controllers.ContainsController(controller) || s <= playerSeq) return;
+                    if (!player.Holds(controller) || s <= playerSeq) return;
                     playerLatest = controller;
                     playerSeq = s;
                 }
