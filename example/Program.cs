@@ -11,6 +11,7 @@
 //   click ok|yes|no               click a button of the dialog on top
 //   click apply|cancel|connect    click a button of the properties card
 //   choose ROW INDEX  pick option INDEX in the dropdown of the card's row ROW
+//   spin ROW INDEX    pick option INDEX in the number spinner of the card's row ROW
 //   frames N          run N frames (every other line runs one)
 using System;
 using System.Collections.Generic;
@@ -68,6 +69,9 @@ public static class Program
                     break;
                 case "choose":
                     scene.properties.itemsContainer.GetChild(int.Parse(words[1])).GetComponentInChildren<MaterialDropdown>().Select(int.Parse(words[2]));
+                    break;
+                case "spin":
+                    scene.properties.itemsContainer.GetChild(int.Parse(words[1])).GetComponent<DropdownAndSpinnerPartPropertyObject>().Spinner.Select(int.Parse(words[2]));
                     break;
                 case "frames":
                     frames = int.Parse(words[1]);
@@ -131,6 +135,10 @@ public static class Program
         if (scene.properties.IsWindowOpen())
         {
             hud += " | card " + scene.properties.title.text;
+        }
+        if (scene.levelManager.GetLevel().IsTutorial())
+        {
+            hud += " | tutorial steps done " + scene.tutorial.GetCurrentStep() + "/" + scene.levelManager.GetLevel().tutorialSteps.Count;
         }
         Console.WriteLine(hud);
     }

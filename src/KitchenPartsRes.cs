@@ -1,12 +1,13 @@
 using System;
 using System.Collections.Generic;
-using System.Text.Json.Nodes;
+using System.Linq;
 using UnityEngine;
 
 /// <summary>
-/// Makes kitchen parts from the KitchenParts data file. A part is a GameObject with a box collider
-/// over its tiles, the part component of the class the data names filled with the data's fields,
-/// and the Indicators/Yes, Indicators/No (and, for parts with a range, Indicators/Range) children.
+/// Makes kitchen parts from their data files, one a part under KitchenParts/. A part is a GameObject
+/// with a box collider over its tiles, the part component of the class the data names filled with
+/// the data's fields, and the Indicators/Yes, Indicators/No (and, for parts with a range,
+/// Indicators/Range) children.
 /// </summary>
 public class KitchenPartsRes
 {
@@ -17,11 +18,9 @@ public class KitchenPartsRes
         public bool hasRange;
     }
 
-    private Dictionary<string, string> m_partsData;
-
     public KitchenPart CreateNewInstance(string internalName)
     {
-        string json = GetPartsData()[internalName];
+        string json = Resources.Load<TextAsset>("KitchenParts/" + internalName).text;
         PartData data = JsonUtility.FromJson<PartData>(json);
 
         GameObject partObject = new GameObject(internalName);
@@ -46,7 +45,7 @@ public class KitchenPartsRes
 
     public IEnumerable<string> GetAllInternalNames()
     {
-        return GetPartsData().Keys;
+        return Resources.LoadAll<TextAsset>("KitchenParts").Select(data => data.name);
     }
 
     private static Transform NewChild(string name, Transform parent)
@@ -54,18 +53,5 @@ public class KitchenPartsRes
         Transform child = new GameObject(name).transform;
         child.SetParent(parent, false);
         return child;
-    }
-
-    private Dictionary<string, string> GetPartsData()
-    {
-        if (m_partsData == null)
-        {
-            m_partsData = new Dictionary<string, string>();
-            foreach (JsonNode part in JsonNode.Parse(Resources.Load<TextAsset>("KitchenParts").text)["parts"].AsArray())
-            {
-                m_partsData[(string)part["internalName"]] = part.ToJsonString();
-            }
-        }
-        return m_partsData;
     }
 }

@@ -62,21 +62,6 @@ public class T17EventSystem : EventSystem
         }
         s_bFromMouse = bFromMouse;
         base.SetSelectedGameObject(selected);
-        BaseEventData eventData = new BaseEventData(this);
-        if (lastSelected != null)
-        {
-            foreach (IDeselectHandler handler in lastSelected.GetComponents<IDeselectHandler>())
-            {
-                handler.OnDeselect(eventData);
-            }
-        }
-        if (selected != null)
-        {
-            foreach (ISelectHandler handler in selected.GetComponents<ISelectHandler>())
-            {
-                handler.OnSelect(eventData);
-            }
-        }
         if (OnSelectedObjectChanged != null)
         {
             OnSelectedObjectChanged(lastSelected, selected);

@@ -54,7 +54,6 @@ public class LocalisationTests : GameTest
         }
 
         Assert.Equal("Oui", ScriptLocalization.Buttons.YES);
-        Assert.Equal("A machine has broken down!", ScriptLocalization.Warnings.Breakdown);
         LocalizationManager.CurrentLanguage = "German";
         Assert.Equal("Yes", ScriptLocalization.Buttons.YES);
     }

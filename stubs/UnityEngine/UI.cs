@@ -192,6 +192,17 @@ namespace UnityEngine.UI
             p.y = m_Vertical ? Mathf.Clamp(p.y, 0f, hy) : old.y;
             m_Content.anchoredPosition = p;
         }
+
+        // Movement is clamped: every frame the content is pulled back inside the view on each axis
+        // that scrolls, so content that shrank or was moved out of bounds comes back.
+        protected virtual void LateUpdate()
+        {
+            if (m_Content == null) return;
+            var p = m_Content.anchoredPosition;
+            if (m_Horizontal) p.x = Mathf.Clamp(p.x, -Math.Max(0f, Hidden(0)), 0f);
+            if (m_Vertical) p.y = Mathf.Clamp(p.y, 0f, Math.Max(0f, Hidden(1)));
+            m_Content.anchoredPosition = p;
+        }
     }
 }
 
