@@ -185,22 +185,22 @@ namespace UnityEngine.UI
                 if (Math.Abs(delta.y) > Math.Abs(delta.x)) delta.x = delta.y;
                 delta.y = 0f;
             }
-            var p = m_Content.anchoredPosition + delta * m_ScrollSensitivity;
-            var old = m_Content.anchoredPosition;
-            float hx = Math.Max(0f, Hidden(0)), hy = Math.Max(0f, Hidden(1));
-            p.x = m_Horizontal ? Mathf.Clamp(p.x, -hx, 0f) : old.x;
-            p.y = m_Vertical ? Mathf.Clamp(p.y, 0f, hy) : old.y;
-            m_Content.anchoredPosition = p;
+            SetClamped(m_Content.anchoredPosition + delta * m_ScrollSensitivity);
         }
 
-        // Movement is clamped: every frame the content is pulled back inside the view on each axis
-        // that scrolls, so content that shrank or was moved out of bounds comes back.
+        // Movement is clamped: every frame the content is pulled back inside the view, so content that
+        // shrank or was moved out of bounds comes back.
         protected virtual void LateUpdate()
         {
-            if (m_Content == null) return;
-            var p = m_Content.anchoredPosition;
-            if (m_Horizontal) p.x = Mathf.Clamp(p.x, -Math.Max(0f, Hidden(0)), 0f);
-            if (m_Vertical) p.y = Mathf.Clamp(p.y, 0f, Math.Max(0f, Hidden(1)));
+            if (m_Content != null) SetClamped(m_Content.anchoredPosition);
+        }
+
+        // Moves the content to p held inside the view on each axis that scrolls; the others don't move.
+        void SetClamped(Vector2 p)
+        {
+            var old = m_Content.anchoredPosition;
+            p.x = m_Horizontal ? Mathf.Clamp(p.x, -Math.Max(0f, Hidden(0)), 0f) : old.x;
+            p.y = m_Vertical ? Mathf.Clamp(p.y, 0f, Math.Max(0f, Hidden(1))) : old.y;
             m_Content.anchoredPosition = p;
         }
     }
