@@ -155,8 +155,8 @@ public class BasePCPlatformController : BasePlatformController
 			controllerInterface.SetControlMode(ControllerInterface.ControlMode.MouseAndKeyboard);
 			// Locks player 0 actions while paused.
 			InputWrapper.SetActionLocked(0, true);
-			// Confirming leaves to the main menu and resets time scale and the disconnect flag,
-			// since no reconnect will unpause.
+			// Confirming leaves to the main menu and resets time scale, the action lock and the
+			// disconnect flag, since no reconnect will unpause.
 			m_errorDialogue = ErrorDialogueHandler.GetInstance().ShowDialogue(ErrorDialogueHandler.ErrorType.Pause_PausedDueToControllerDisconnection, delegate
 			{
 				ApplicationState.contractCompleted = ContractCompletedStatus.None;
@@ -164,6 +164,7 @@ public class BasePCPlatformController : BasePlatformController
 				ApplicationState.returningFromCompletingALevel = false;
 				AutomachefSceneManager.LoadMainMenu(0.5f, null);
 				Time.timeScale = 1f;
+				InputWrapper.SetActionLocked(0, false);
 				m_bControllerDisconnected = false;
 			});
 		}

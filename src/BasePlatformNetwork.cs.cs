@@ -43,20 +43,21 @@ public class BasePlatformNetwork : MonoBehaviour, IPlatformElement
 	protected List<OnlineAreaEntryCheckCallback> m_OnlineAreaEntryCheckCallbacks = new List<OnlineAreaEntryCheckCallback>();
 
 	/// <summary>
-	/// Count is read once, so callbacks added while raising wait for the next round; the list is
-	/// then cleared, making each callback one-shot.
+	/// The pending callbacks are taken and the list cleared before raising, making each callback
+	/// one-shot; one added while raising is the first of the next round and starts a new check.
 	/// </summary>
 	protected void RaiseOnlineAreaEntryCheckCallbacks(bool bAllowedToProgress, OnlineAccessErrorCode returnCode, bool failureHandledPlatformside)
 	{
-		int count = m_OnlineAreaEntryCheckCallbacks.Count;
+		List<OnlineAreaEntryCheckCallback> callbacks = new List<OnlineAreaEntryCheckCallback>(m_OnlineAreaEntryCheckCallbacks);
+		int count = callbacks.Count;
+		m_OnlineAreaEntryCheckCallbacks.Clear();
 		for (int i = 0; i < count; i++)
 		{
-			if (m_OnlineAreaEntryCheckCallbacks[i] != null)
+			if (callbacks[i] != null)
 			{
-				m_OnlineAreaEntryCheckCallbacks[i](bAllowedToProgress, returnCode, failureHandledPlatformside);
+				callbacks[i](bAllowedToProgress, returnCode, failureHandledPlatformside);
 			}
 		}
-		m_OnlineAreaEntryCheckCallbacks.Clear();
 	}
 
 	public virtual bool OnlineCheck()

@@ -36,8 +36,8 @@ public class EnvironmentSound : MonoBehaviour
 		// Step scales with the cutoff range so a full sweep between 10000 Hz and frequencyCutOff
 		// takes 1/changeSpeed seconds, about 0.33 seconds at 3.
 		audioFilter.cutoffFrequency = Mathf.MoveTowards(audioFilter.cutoffFrequency, target2, CachedData.deltaTime * changeSpeed * (10000f - frequencyCutOff));
-		// Same timing rule for volume; if insideVolume equals outsideVolume the step is zero and
-		// volume never changes.
-		audioSource.volume = Mathf.MoveTowards(audioSource.volume, target, CachedData.deltaTime * changeSpeed * (outsideVolume - insideVolume));
+		// Same timing rule for volume, whichever of the two is louder; if insideVolume equals
+		// outsideVolume the step is zero and volume never changes.
+		audioSource.volume = Mathf.MoveTowards(audioSource.volume, target, CachedData.deltaTime * changeSpeed * Mathf.Abs(outsideVolume - insideVolume));
 	}
 }

@@ -715,6 +715,7 @@ public class LevelManager : MonoBehaviour
 		acceptedDishes = 0;
 		infectedDishesCount = 0;
 		secondsSimulationHasBeenRunning = 0;
+		secondsWithPowerOverload = 0;
 		eventsLog.StartSimulation();
 		levelStatusUI.StartSimulation();
 		partsOnFire.Clear();

@@ -28,7 +28,9 @@ class T17ScrollLabel : MonoBehaviour
     {
         m_areaWidth = ((RectTransform)transform).sizeDelta.x;
         m_labelTransform = (RectTransform)m_Label.transform;
-        m_labelWidth = m_labelTransform.sizeDelta.x;
+        // Left unmeasured, so the first Update measures the label and scrolls one that is
+        // already wider than the area.
+        m_labelWidth = -1f;
     }
 
     /// <summary>

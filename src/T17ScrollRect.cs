@@ -52,11 +52,11 @@ public class T17ScrollRect : ScrollRect {
 	/// </summary>
 	internal void Update()
 	{
-		// While an item is tracked, it is re-centred every frame, and pad scrolling and smooth
-		// movement are skipped.
+		// While an item is tracked, it is re-centred directly every frame, and pad scrolling and
+		// smooth movement are skipped.
 		if (m_bIsTrackingChild)
 		{
-			CentreOnItem(m_trackingChild);
+			CentreOnItem(m_trackingChild, false);
 		}
 		else
 		{

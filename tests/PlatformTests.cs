@@ -59,6 +59,38 @@ public class PlatformTests : GameTest
         Assert.Equal("MainMenu", SceneManager.lastLoadedScene);
         StandInDevices.ConnectJoystick();
         Assert.True(scene.builder.paused);
+        StandInDevices.PressButton(InputAction.InGame_Working.PlacePart);
+        Frames(1);
+        Assert.True(InputWrapper.GetButtonDown(InputAction.InGame_Working.PlacePart));
+    }
+
+    class EntryChecks : BasePlatformNetwork
+    {
+        public int checksStarted;
+
+        public void Request(OnlineAreaEntryCheckCallback callback)
+        {
+            if (AddNewOnlineAreaEntryCheckCallback(callback))
+            {
+                checksStarted++;
+            }
+        }
+
+        public void Answer() => RaiseOnlineAreaEntryCheckCallbacks(true, OnlineAccessErrorCode.OnlineAccessOK, false);
+    }
+
+    [Fact]
+    public void EntryCheckRequestedWhileAnsweringStartsTheNextCheck()
+    {
+        EntryChecks network = new GameObject("Network").AddComponent<EntryChecks>();
+        int answered = 0;
+        network.Request((allowed, code, handled) => network.Request((a, c, h) => answered++));
+        network.Request((allowed, code, handled) => answered++);
+        Assert.Equal(1, network.checksStarted);
+        network.Answer();
+        Assert.Equal((1, 2), (answered, network.checksStarted));
+        network.Answer();
+        Assert.Equal(2, answered);
     }
 
     [Fact]

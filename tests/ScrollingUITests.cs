@@ -84,12 +84,18 @@ public class ScrollingUITests : GameTest
         scene.controllerInterface.SetControlMode(Mode.MouseAndKeyboard);
         Select(0);
         Assert.Equal(0.443f, list.verticalNormalizedPosition, 3);
+        LevelScene.SetSerializedField(list, "m_bSmoothScrollToTarget", true);
+        list.SetTrackingItem(items[3], true);
+        Frames(1);
+        Assert.Equal(0.8708f, list.verticalNormalizedPosition, 3);
     }
 
-    [Fact]
-    public void WideLabelScrollsAcrossAndBack()
+    [Theory]
+    [InlineData(80f)]
+    [InlineData(400f)]
+    public void WideLabelScrollsAcrossAndBack(float widthAtWake)
     {
-        RectTransform area = Rect("Area", null, 100f, 20f, 0f, 0f), label = Rect("Label", area, 80f, 20f, 0f, 0f);
+        RectTransform area = Rect("Area", null, 100f, 20f, 0f, 0f), label = Rect("Label", area, widthAtWake, 20f, 0f, 0f);
         GameObject go = area.gameObject;
         go.SetActive(false);
         ScrollRect scroll = go.AddComponent<ScrollRect>();
