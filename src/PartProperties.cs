@@ -686,7 +686,8 @@ public class PartProperties : MonoBehaviour
 		{
             string newString = kitchenPartProperty.labelContents(properties, itemsContainer.gameObject);
 
-            if (newString != labelsToRefresh[ kitchenPartProperty ].text)
+            // A hidden row is checked too, since it kept the text it showed before it was hidden.
+            if (newString != labelsToRefresh[ kitchenPartProperty ].text || !labelsToRefresh[ kitchenPartProperty ].transform.parent.parent.parent.gameObject.activeSelf)
             {
                 if (string.IsNullOrEmpty(newString))
                 {

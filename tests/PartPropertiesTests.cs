@@ -157,6 +157,15 @@ public class PartPropertiesTests : GameTest
         Assert.True(scene.properties.numbersContainers[0].activeSelf);
         Assert.True(label.gameObject.activeSelf);
         Assert.Equal("Robot Arm", label.Label.text);
+
+        // Contents that empty and then come back as they were show the row again.
+        string contents = "";
+        counter.GetProperties().Find(p => p.type == KitchenPartPropertyType.Label).labelContents = (properties, container) => contents;
+        Frames(1);
+        Assert.False(label.gameObject.activeSelf);
+        contents = "Robot Arm";
+        Frames(1);
+        Assert.True(label.gameObject.activeSelf);
     }
 
     [Fact]
