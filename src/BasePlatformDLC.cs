@@ -39,16 +39,16 @@ public class BasePlatformDLC : MonoBehaviour, IPlatformElement
 	/// </summary>
 	public virtual void AddDLCItem(DLCItem item)
 	{
-		bool flag = false;
+		bool alreadyAdded = false;
 		for (int i = 0; i < m_DLCItems.Count; i++)
 		{
 			if (m_DLCItems[i].productId == item.productId)
 			{
-				flag = true;
+				alreadyAdded = true;
 				break;
 			}
 		}
-		if (!flag)
+		if (!alreadyAdded)
 		{
 			m_DLCItems.Add(item);
 		}

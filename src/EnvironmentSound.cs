@@ -29,15 +29,15 @@ public class EnvironmentSound : MonoBehaviour
 
 	private void Update()
 	{
-		float num = (Initializer.GetInstance().kitchen.IsSimRunning() ? 1f : 0.5f);
+		float simVolumeFactor = (Initializer.GetInstance().kitchen.IsSimRunning() ? 1f : 0.5f);
 		// Halved while the simulation is stopped, e.g. 0.5 * 0.7 = 0.35 zoomed out.
-		float target = num * (cameraMovement.IsZoomedIn() ? insideVolume : outsideVolume);
-		float target2 = (cameraMovement.IsZoomedIn() ? frequencyCutOff : 10000f);
+		float targetVolume = simVolumeFactor * (cameraMovement.IsZoomedIn() ? insideVolume : outsideVolume);
+		float targetCutoff = (cameraMovement.IsZoomedIn() ? frequencyCutOff : 10000f);
 		// Step scales with the cutoff range so a full sweep between 10000 Hz and frequencyCutOff
 		// takes 1/changeSpeed seconds, about 0.33 seconds at 3.
-		audioFilter.cutoffFrequency = Mathf.MoveTowards(audioFilter.cutoffFrequency, target2, CachedData.deltaTime * changeSpeed * (10000f - frequencyCutOff));
+		audioFilter.cutoffFrequency = Mathf.MoveTowards(audioFilter.cutoffFrequency, targetCutoff, CachedData.deltaTime * changeSpeed * (10000f - frequencyCutOff));
 		// Same timing rule for volume, whichever of the two is louder; if insideVolume equals
 		// outsideVolume the step is zero and volume never changes.
-		audioSource.volume = Mathf.MoveTowards(audioSource.volume, target, CachedData.deltaTime * changeSpeed * Mathf.Abs(outsideVolume - insideVolume));
+		audioSource.volume = Mathf.MoveTowards(audioSource.volume, targetVolume, CachedData.deltaTime * changeSpeed * Mathf.Abs(outsideVolume - insideVolume));
 	}
 }

@@ -21,9 +21,9 @@ public class ScenariosMusicController : MonoBehaviour
 
     private void Update()
     {
-        float num = status ? volume : 0f;
+        float target = status ? volume : 0f;
         // Scaled delta time is used here, so a time scale of zero freezes the fade.
-        musicSource.volume = Mathf.MoveTowards(musicSource.volume, num, CachedData.deltaTime * fadeSpeed);
+        musicSource.volume = Mathf.MoveTowards(musicSource.volume, target, CachedData.deltaTime * fadeSpeed);
         if (!musicSource.isPlaying)
         {
             currentTrack = (currentTrack + 1) % tracks.Count;
@@ -43,9 +43,9 @@ public class ScenariosMusicController : MonoBehaviour
         for (int i = 0; i < tracks.Count; i++)
         {
             int index = UnityEngine.Random.Range(0, tracks.Count);
-            AudioClip value = tracks[i];
+            AudioClip temp = tracks[i];
             tracks[i] = tracks[index];
-            tracks[index] = value;
+            tracks[index] = temp;
         }
     }
 

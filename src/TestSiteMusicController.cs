@@ -35,8 +35,8 @@ public class TestSiteMusicController : MonoBehaviour
         }
         foreach (AudioSource audioSource in audioSources)
         {
-            float num = status ? volume : 0f;
-            audioSource.volume = Mathf.MoveTowards(audioSource.volume, num, CachedData.deltaTime * fadeSpeed);
+            float target = status ? volume : 0f;
+            audioSource.volume = Mathf.MoveTowards(audioSource.volume, target, CachedData.deltaTime * fadeSpeed);
         }
     }
 
