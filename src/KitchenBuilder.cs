@@ -72,7 +72,7 @@ public class KitchenBuilder : MonoBehaviour
 
     public void CreatePart(KitchenPart prefab)
     {
-        KitchenPart newPartInstance = (KitchenPart)Instantiate(prefab);
+        KitchenPart newPartInstance = Instantiate(prefab);
 
         var controllerInterface = ControllerInterface.GetInstance();
         if (controllerInterface.IsUsingController())
@@ -288,17 +288,17 @@ public class KitchenBuilder : MonoBehaviour
     void NotifyPartRemoved(KitchenPart removed)
     {
         removed.OnBeingRemoved();
-        foreach (KitchenPart i in kitchen.GetAllKitchenParts())
+        foreach (KitchenPart part in kitchen.GetAllKitchenParts())
         {
-            i.OnAnotherPartRemoved(removed);
+            part.OnAnotherPartRemoved(removed);
         }
     }
 
     void NotifyPartMoved(KitchenPart moved)
     {
-        foreach (KitchenPart i in kitchen.GetAllKitchenParts())
+        foreach (KitchenPart part in kitchen.GetAllKitchenParts())
         {
-            i.OnAnotherPartMoved(moved);
+            part.OnAnotherPartMoved(moved);
         }
     }
 
@@ -375,7 +375,7 @@ public class KitchenBuilder : MonoBehaviour
             if (partBeingPlaced.CanBeMultiPlaced() && !movingPart) //Can be multi placed, and wasn't a move operation
             {
                 //create a new instance of the traveler so that the traveler we were creating before gets placed down.
-                KitchenPart newTraveler = (KitchenPart)Instantiate(partBeingPlaced);
+                KitchenPart newTraveler = Instantiate(partBeingPlaced);
                 newTraveler.name = partBeingPlaced.internalName; //remove '(Clone)' - That should be ok since we only have one Kitchen
                 SetPartBeingPlaced(newTraveler);
                 // The copy now becomes the part being placed, so the same machine can be put down
@@ -459,11 +459,11 @@ public class KitchenBuilder : MonoBehaviour
     public int GetTotalKitchenCost()
     {
         int totalKitchenCost = 0;
-        foreach (KitchenPart e in kitchen.GetAllKitchenParts())
+        foreach (KitchenPart part in kitchen.GetAllKitchenParts())
         {
-            if (!e.immovable)
+            if (!part.immovable)
             {
-                totalKitchenCost += e.cost;
+                totalKitchenCost += part.cost;
             }
         }
 
