@@ -172,7 +172,7 @@ public class BasePlatformController : MonoBehaviour, IPlatformElement
 	{
 		// Pauses only when the dialogue is allowed, no pause is already showing, and the joystick
 		// count has reached zero, so losing one of two pads does not pause.
-		return m_bAllowControllerDisconnectDialogue && !m_bControllerDisconnected && (int)InputWrapper.JoystickCount == 0;
+		return m_bAllowControllerDisconnectDialogue && !m_bControllerDisconnected && InputWrapper.JoystickCount == 0;
 	}
 
 	public virtual void Cleanup()
@@ -198,7 +198,7 @@ public class BasePlatformController : MonoBehaviour, IPlatformElement
 		// Saved before zeroing so UnpauseForControllerConnect can restore the pre-pause speed.
 		m_prePauseTimeScale = CachedData.timeScale;
 		Time.timeScale = 0f;
-		m_errorDialogue = ErrorDialogueHandler.GetInstance().ShowDialogue(ErrorDialogueHandler.ErrorType.Pause_ControllerDisconnected, (System.Action)null);
+		m_errorDialogue = ErrorDialogueHandler.GetInstance().ShowDialogue(ErrorDialogueHandler.ErrorType.Pause_ControllerDisconnected, null);
 	}
 
 	public Rewired.Controller GetLastConnected()

@@ -78,7 +78,7 @@ public abstract class BasePlatformUGC : MonoBehaviour, IPlatformElement
 
 	public delegate void OnPublishedItemsRecieved(List<UGCItem> publishedItems);
 
-	public delegate void UserGeneratedContentUploadCallback(UGCUploadState uploadData);
+	public delegate void UserGeneratedContentUploadCallback(UGCUploadState uploadState);
 
 	public virtual void RegisterOnUGCChange(OnUserGeneratedContentUpdated ugcEvent)
 	{

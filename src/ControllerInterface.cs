@@ -212,8 +212,8 @@ public class ControllerInterface : MonoBehaviour
 
         if( ApplicationState.IsInState( State.Splash ) )
         {
-            InputWrapper.SetCategoryEnabled( 16, true );
-            InputWrapper.SetCategoryEnabled( 2, true );
+            InputWrapper.SetCategoryEnabled( InputCategory.Splash, true );
+            InputWrapper.SetCategoryEnabled( InputCategory.MouseDetector, true );
             InputWrapper.SetCategoryEnabled( (int)MachefDefs.InGameInputCategories.UIMKB, true );
             return;
         }
@@ -240,7 +240,7 @@ public class ControllerInterface : MonoBehaviour
 
                     bool isBuilding = ( m_toolStatus == AbstractTool.ToolStatus.Placing ) || KitchenBuilder.GetInstance().IsSomethingBeingPlaced();
                     bool isWiring = ( m_toolStatus == AbstractTool.ToolStatus.Selecting ) || m_bMakingPartConnection;
-                    bool isSimRunning = ( Initializer.GetInstance() as Initializer ).IsSimRunning();
+                    bool isSimRunning = Initializer.GetInstance().IsSimRunning();
 
                     // Base world input is exclusive with placing and wiring. For example, while
                     // placing, GW_BASE is off and GW_PLACING is on.
@@ -495,7 +495,7 @@ public class ControllerInterface : MonoBehaviour
             return;
         }
 
-        if( Initializer.GetInstance() != null && ( Initializer.GetInstance() as Initializer ).IsSimRunning() )
+        if( Initializer.GetInstance() != null && Initializer.GetInstance().IsSimRunning() )
         {
             SetControlFocus( ControlFocus.Simulation );
             return;
