@@ -134,7 +134,7 @@ public class PartProperties : MonoBehaviour
             bBackedUpProperties = true;
         }
 
-		var k = kp.GetFirstKitchenTile( );
+		var firstTile = kp.GetFirstKitchenTile( );
 		// i counts every property, rendered or not, and feeds the enabler and object name;
 		// propIndex counts only rendered rows and is the focus index.
 		var i = 0;
@@ -143,31 +143,31 @@ public class PartProperties : MonoBehaviour
         {
 			for ( var a = 0; a != this.properties.Count; a++ )
 			{
-				var obj = this.Render( this.properties[ a ], this.itemsContainer );
+				var propertyObject = this.Render( this.properties[ a ], this.itemsContainer );
 				// Some property types are not yet supported.
-				if ( obj != null )
+				if ( propertyObject != null )
 				{
-                    this.properties[ a ].PropertyObject = obj;
+                    this.properties[ a ].PropertyObject = propertyObject;
 
-                    this.activeProperties.Add( obj );
-					var l = obj.Enabler;
-					if ( l != null )
+                    this.activeProperties.Add( propertyObject );
+					var enabler = propertyObject.Enabler;
+					if ( enabler != null )
 					{
-						l.SetParameters( i, ref k );
+						enabler.SetParameters( i, ref firstTile );
 					}
-					obj.name = obj.name + i.ToString( );
+					propertyObject.name = propertyObject.name + i.ToString( );
 
-                    T17PropertySelected[] arrComponents = obj.T17PropertySelected;
+                    T17PropertySelected[] arrComponents = propertyObject.T17PropertySelected;
                     for (int nIndex = arrComponents.Length - 1; nIndex >= 0; nIndex--)
                     {
                         arrComponents[nIndex].Initialize(propIndex);
                     }
 
-                    obj.gameObject.SetActive_(true);
+                    propertyObject.gameObject.SetActive_(true);
 					propIndex++;
 
                     // One row that needs a full rebuild is enough to force it in LateUpdate.
-                    bRequiresFullLayoutRebuild |= obj.RequiresFullLayoutRebuild;
+                    bRequiresFullLayoutRebuild |= propertyObject.RequiresFullLayoutRebuild;
                 }
                             
 				i++;
@@ -182,7 +182,7 @@ public class PartProperties : MonoBehaviour
 			var connectPropertyEnabler = connectPartPropertyObject.Enabler;
 			if ( connectPropertyEnabler != null )
 			{
-				connectPropertyEnabler.SetParameters( i, ref k );
+				connectPropertyEnabler.SetParameters( i, ref firstTile );
 			}
 			connectPartPropertyObject.name = connectPartPropertyObject.name + i.ToString( );
 
@@ -610,19 +610,19 @@ public class PartProperties : MonoBehaviour
     {
         // Hide them first.
         this.HideConnectedPartsNumbers();
-		Canvas parentObject = this.GetComponentInParent<Canvas>();
+		Canvas parentCanvas = this.GetComponentInParent<Canvas>();
 		var connectedPartsNumbers = this.kitchenPart.GetConnectedPartsNumbers();
         foreach ( var i in connectedPartsNumbers.Keys )
         {
             var boxCollider                   = connectedPartsNumbers[ i ].GetBoxCollider();
-            var vector3                       = boxCollider.bounds.center;
+            var partCentre                    = boxCollider.bounds.center;
             // Keys are used as indices into numbersContainers, so every key must be below its
             // count.
             this.numbersContainers[ i ].gameObject.SetActive( true );
             var rectTransform                 = this.numbersContainers[ i ].GetComponent<RectTransform>();
             // Screen position is divided by the canvas scale factor to get canvas units for
             // anchoredPosition.
-            rectTransform.anchoredPosition = ( Camera.main.WorldToScreenPoint(vector3) / parentObject.scaleFactor );
+            rectTransform.anchoredPosition = ( Camera.main.WorldToScreenPoint(partCentre) / parentCanvas.scaleFactor );
         }
     }
 
@@ -657,7 +657,7 @@ public class PartProperties : MonoBehaviour
             return;
         }
         // Did the user click outside the UI.
-        if ( InputWrapper.GetButtonDown(3) && !InputWrapper.IsPointerOverUI(-1))
+        if ( InputWrapper.GetButtonDown(InputAction.InGame_Selecting.SelectPart) && !InputWrapper.IsPointerOverUI(-1))
         {
             if ( this.kitchenPart is IConnectableLiquidsKitchenPart )
             {
@@ -706,55 +706,55 @@ public class PartProperties : MonoBehaviour
     protected void HandleLiquidConnection()
     {
         // Is the user connecting a pipe connection to another pipe connection.
-        var kitchenPart                   = (IConnectableLiquidsKitchenPart)(object)this.kitchenPart;
+        var liquidsPart                   = (IConnectableLiquidsKitchenPart)this.kitchenPart;
         PipeConnectionPort pipeConnectionPort            = null;
         LiquidContainer liquidContainer                 = null;
-        int portNumber                      = kitchenPart.GetFirstAvailablePortNumber();
-        var       num                             = 0;
+        int portNumber                      = liquidsPart.GetFirstAvailablePortNumber();
+        var       portIndex                       = 0;
         var               kitchenPartUnderSelector              = ControllerInterface.GetInstance().GetPartUnderSelector();
         // If we are not hovering over a part, return.
         if ( kitchenPartUnderSelector == null )
         {
             return;
         }
-        var component                     = kitchenPartUnderSelector.gameObject.GetComponent<LiquidContainer>();
+        var containerUnderSelector        = kitchenPartUnderSelector.gameObject.GetComponent<LiquidContainer>();
         // If this part does not have a liquid container, return.
-        if ( component == null )
+        if ( containerUnderSelector == null )
         {
             return;
         }
         // Try to connect to all of our pipe connection ports that are not connected.
         // Start with the first available port number.
-        while ( num < kitchenPart.GetNumberOfPorts() && liquidContainer == null )
+        while ( portIndex < liquidsPart.GetNumberOfPorts() && liquidContainer == null )
         {
             // Skip all connected ports.
-            if ( !kitchenPart.IsPortFree( num ) )
+            if ( !liquidsPart.IsPortFree( portIndex ) )
             {
-                num++;
+                portIndex++;
             }
             else
             {
                 // Find a port of the opposite type on the other pipe container.
-                var pipeConnectionPortType = kitchenPart.GetPortByNumber( num ).type != PipeConnectionPortType.Output ? PipeConnectionPortType.Output : PipeConnectionPortType.Input;
-                for ( var j = 0; j < component.totalPipeConnectionPorts; j++ )
+                var pipeConnectionPortType = liquidsPart.GetPortByNumber( portIndex ).type != PipeConnectionPortType.Output ? PipeConnectionPortType.Output : PipeConnectionPortType.Input;
+                for ( var j = 0; j < containerUnderSelector.totalPipeConnectionPorts; j++ )
                 {
                     // Skip all connected ports and also any ports that do not have the correct type.
-                    if ( component.IsPortFree( j ) && component.pipeConnectionPorts[ j ].type == pipeConnectionPortType )
+                    if ( containerUnderSelector.IsPortFree( j ) && containerUnderSelector.pipeConnectionPorts[ j ].type == pipeConnectionPortType )
                     {
                         // We found a free port. Use it.
-                        liquidContainer = component;
-                        pipeConnectionPort        = component.pipeConnectionPorts[j];
-                        portNumber = num;
+                        liquidContainer = containerUnderSelector;
+                        pipeConnectionPort        = containerUnderSelector.pipeConnectionPorts[j];
+                        portNumber = portIndex;
                         break;
                     }
                 }
-                num++;
+                portIndex++;
             }
         }
         // Fallback to general pipe connection between containers.
         if ( liquidContainer == null )
         {
-            liquidContainer = component;
+            liquidContainer = containerUnderSelector;
             int firstAvailablePortNumber = liquidContainer.GetFirstAvailablePortNumber();
             if ( firstAvailablePortNumber >= 0 )
             {
@@ -765,20 +765,20 @@ public class PartProperties : MonoBehaviour
         if ( pipeConnectionPort != null && liquidContainer != null )
         {
             if (! liquidContainer.CanBeConnectedTo()) return;
-            int portNumber2 = liquidContainer.GetPortNumber( pipeConnectionPort );
-            // portNumber2 is checked again so an occupied target port gives a warning instead of a
+            int targetPortNumber = liquidContainer.GetPortNumber( pipeConnectionPort );
+            // targetPortNumber is checked again so an occupied target port gives a warning instead of a
             // silent no-op.
-            if ( liquidContainer && portNumber2 >= 0 && ! liquidContainer.IsPortFree( portNumber2 ) )
+            if ( liquidContainer && targetPortNumber >= 0 && ! liquidContainer.IsPortFree( targetPortNumber ) )
             {
                 MaterialUI.DialogManager.ShowAlert(ScriptLocalization.Warnings.Pipe_Port_Occupied, ScriptLocalization.Warnings.Warning, MaterialUI.MaterialIconHelper.GetIcon( MaterialIconEnum.WARNING ) );
                 GUISounds.GetInstance().PlaySound( GUISounds.GetInstance().warning );
                 return;
             }
             // Can for some reason connect a pipe container to itself. Avoid this.
-            if (liquidContainer && liquidContainer != this.kitchenPart && portNumber2 >= 0 && liquidContainer.IsPortFree(portNumber2))
+            if (liquidContainer && liquidContainer != this.kitchenPart && targetPortNumber >= 0 && liquidContainer.IsPortFree(targetPortNumber))
             {
 
-                kitchenPart.ConnectFromTo( liquidContainer, portNumber, portNumber2, true);
+                liquidsPart.ConnectFromTo( liquidContainer, portNumber, targetPortNumber, true);
                 StopMakingConnection();
                 GUISounds.GetInstance().PlaySound( GUISounds.GetInstance().partConnected );
             }
@@ -787,7 +787,7 @@ public class PartProperties : MonoBehaviour
 
     protected void HandleRegularConnection()
 	{
-        var kitchenPart = (IConnectableRegularKitchenPart)(object)this.kitchenPart;
+        var regularPart = (IConnectableRegularKitchenPart)this.kitchenPart;
         var kitchenPartUnderSelector = ControllerInterface.GetInstance().GetPartUnderSelector();
         // Nothing happens unless the selector is over a part that accepts connections; repeats,
         // immovable parts and parts controlled elsewhere each give their own warning.
@@ -796,7 +796,7 @@ public class PartProperties : MonoBehaviour
             return;
         }
 
-        var connectedParts = kitchenPart.GetConnectedParts();
+        var connectedParts = regularPart.GetConnectedParts();
         if (connectedParts.Contains( kitchenPartUnderSelector))
         {
             DialogManager.ShowAlert(ScriptLocalization.Warnings.Already_Connected_Generic, ScriptLocalization.Warnings.Warning, MaterialIconHelper.GetIcon(MaterialIconEnum.WARNING));
@@ -820,7 +820,7 @@ public class PartProperties : MonoBehaviour
         // We are connected to a kitchen part.
         if ( kitchenPartUnderSelector &&  kitchenPartUnderSelector != this.kitchenPart )
 		{
-            kitchenPart.ConnectTo( kitchenPartUnderSelector );
+            regularPart.ConnectTo( kitchenPartUnderSelector );
 			this.StopMakingConnection( );
             GUISounds.GetInstance().PlaySound( GUISounds.GetInstance().partConnected );
 		}
