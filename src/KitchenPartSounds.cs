@@ -27,26 +27,25 @@ public class KitchenPartSounds : MonoBehaviour
 	private void Awake()
 	{
 		kitchenPart = GetComponent<KitchenPart>();
-		AudioSource[] components = GetComponents<AudioSource>();
-		int num = components.Length;
+		AudioSource[] existingSources = GetComponents<AudioSource>();
 		// Reuses an existing AudioSource whose clip matches each one-shot clip, so audioSources
 		// index i always matches oneShotAudioClips index i.
 		for (int i = 0; i < oneShotAudioClips.Count; i++)
 		{
-			bool flag = false;
-			for (int j = 0; j < num; j++)
+			bool foundExistingSource = false;
+			for (int j = 0; j < existingSources.Length; j++)
 			{
-				if (!(components[j] == null) && (object)components[j].clip == (object)oneShotAudioClips[i])
+				if (!(existingSources[j] == null) && (object)existingSources[j].clip == (object)oneShotAudioClips[i])
 				{
-					flag = true;
-					audioSources.Add(components[j]);
+					foundExistingSource = true;
+					audioSources.Add(existingSources[j]);
 					// Marks the component as claimed so two entries with the same clip get
 					// separate sources.
-					components[j] = null;
+					existingSources[j] = null;
 					break;
 				}
 			}
-			if (!flag)
+			if (!foundExistingSource)
 			{
 				AudioSource newAudioSource = base.gameObject.AddComponent<AudioSource>();
 				newAudioSource.outputAudioMixerGroup = ApplicationState.GetAudioMixer().FindMatchingGroups("FX")[0];

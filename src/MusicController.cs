@@ -48,20 +48,20 @@ public class MusicController : MonoBehaviour
         {
             // Each target is volume for its own mode and 0 otherwise. Unscaled time keeps fades
             // moving while the game is paused or time-scaled.
-            float num = (status == MusicControllerStatus.BuildMode) ? volume : 0f;
-            float num2 = (status == MusicControllerStatus.SimMode) ? volume : 0f;
-            float num3 = (status == MusicControllerStatus.Failure || status == MusicControllerStatus.Success || status == MusicControllerStatus.RushHour) ? volume : 0f;
+            float mainTargetVolume = (status == MusicControllerStatus.BuildMode) ? volume : 0f;
+            float radioTargetVolume = (status == MusicControllerStatus.SimMode) ? volume : 0f;
+            float loopTargetVolume = (status == MusicControllerStatus.Failure || status == MusicControllerStatus.Success || status == MusicControllerStatus.RushHour) ? volume : 0f;
             if (mainMusicSource.isPlaying)
             {
-                mainMusicSource.volume = Mathf.MoveTowards(mainMusicSource.volume, num, CachedData.unscaledDeltaTime * fadeSpeed);
+                mainMusicSource.volume = Mathf.MoveTowards(mainMusicSource.volume, mainTargetVolume, CachedData.unscaledDeltaTime * fadeSpeed);
             }
             if (radioMusicSource.isPlaying)
             {
-                radioMusicSource.volume = Mathf.MoveTowards(radioMusicSource.volume, num2, CachedData.unscaledDeltaTime * fadeSpeed);
+                radioMusicSource.volume = Mathf.MoveTowards(radioMusicSource.volume, radioTargetVolume, CachedData.unscaledDeltaTime * fadeSpeed);
             }
             if (loopMusicSource.isPlaying)
             {
-                loopMusicSource.volume = Mathf.MoveTowards(loopMusicSource.volume, num3, CachedData.unscaledDeltaTime * fadeSpeed);
+                loopMusicSource.volume = Mathf.MoveTowards(loopMusicSource.volume, loopTargetVolume, CachedData.unscaledDeltaTime * fadeSpeed);
             }
             // Rush hour cues play as 3D sound, so they depend on the source positions. All other
             // cues are 2D.
@@ -81,15 +81,15 @@ public class MusicController : MonoBehaviour
             {
                 MoveToNextTrack();
             }
-            Initializer instance = Initializer.GetInstance();
+            Initializer initializer = Initializer.GetInstance();
             // Rush hour is entered only from a running sim and left when the queue reports it
             // over. The return skips the other check in the same frame.
-            if (status == MusicControllerStatus.SimMode && instance.kitchen.IsSimRunning() && instance.orderQueue.IsRushHourActive())
+            if (status == MusicControllerStatus.SimMode && initializer.kitchen.IsSimRunning() && initializer.orderQueue.IsRushHourActive())
             {
                 SwitchToRushHourMode();
                 return;
             }
-            if (status == MusicControllerStatus.RushHour && !instance.orderQueue.IsRushHourActive())
+            if (status == MusicControllerStatus.RushHour && !initializer.orderQueue.IsRushHourActive())
             {
                 SwitchToSimMode();
                 introMusicSource.PlayOneShot(rushHourSfx);
@@ -134,14 +134,14 @@ public class MusicController : MonoBehaviour
         {
             if (string.CompareOrdinal(musicControllerEnvironmentOverride.environmentSceneName, sceneName) == 0)
             {
-                AudioClip[] array = new AudioClip[musicTracks.Length + 1];
-                array[0] = musicControllerEnvironmentOverride.musicTrack;
-                Array.Copy(musicTracks, 0, array, 1, musicTracks.Length);
-                musicTracks = array;
-                AudioClip[] array2 = new AudioClip[radioMusicTracks.Length + 1];
-                array2[0] = musicControllerEnvironmentOverride.radioMusicTrack;
-                Array.Copy(radioMusicTracks, 0, array2, 1, radioMusicTracks.Length);
-                radioMusicTracks = array2;
+                AudioClip[] extendedMusicTracks = new AudioClip[musicTracks.Length + 1];
+                extendedMusicTracks[0] = musicControllerEnvironmentOverride.musicTrack;
+                Array.Copy(musicTracks, 0, extendedMusicTracks, 1, musicTracks.Length);
+                musicTracks = extendedMusicTracks;
+                AudioClip[] extendedRadioTracks = new AudioClip[radioMusicTracks.Length + 1];
+                extendedRadioTracks[0] = musicControllerEnvironmentOverride.radioMusicTrack;
+                Array.Copy(radioMusicTracks, 0, extendedRadioTracks, 1, radioMusicTracks.Length);
+                radioMusicTracks = extendedRadioTracks;
                 return;
             }
         }
@@ -155,13 +155,13 @@ public class MusicController : MonoBehaviour
     {
         for (int i = 0; i < musicTracks.Length; i++)
         {
-            int num = UnityEngine.Random.Range(0, musicTracks.Length);
+            int swapIndex = UnityEngine.Random.Range(0, musicTracks.Length);
             AudioClip audioClip = musicTracks[i];
-            musicTracks[i] = musicTracks[num];
-            musicTracks[num] = audioClip;
+            musicTracks[i] = musicTracks[swapIndex];
+            musicTracks[swapIndex] = audioClip;
             audioClip = radioMusicTracks[i];
-            radioMusicTracks[i] = radioMusicTracks[num];
-            radioMusicTracks[num] = audioClip;
+            radioMusicTracks[i] = radioMusicTracks[swapIndex];
+            radioMusicTracks[swapIndex] = audioClip;
         }
     }
 

@@ -82,8 +82,8 @@ public class OrderQueue : MonoBehaviour
 
         foreach (Order order in new List<Order>(m_pendingOrders))
         {
-            float waited = (m_elapsed - order.arrivalTime) / orderTimeLimit;
-            if (waited >= 1f)
+            float waitedFraction = (m_elapsed - order.arrivalTime) / orderTimeLimit;
+            if (waitedFraction >= 1f)
             {
                 m_pendingOrders.Remove(order);
                 Count(m_expiredOrders, order.type);
@@ -92,7 +92,7 @@ public class OrderQueue : MonoBehaviour
             }
             else
             {
-                order.status = waited >= 0.8f ? OrderStatus.AboutToExpire : waited >= 0.6f ? OrderStatus.Critical : waited >= 0.3f ? OrderStatus.Delayed : OrderStatus.Normal;
+                order.status = waitedFraction >= 0.8f ? OrderStatus.AboutToExpire : waitedFraction >= 0.6f ? OrderStatus.Critical : waitedFraction >= 0.3f ? OrderStatus.Delayed : OrderStatus.Normal;
             }
         }
     }

@@ -201,8 +201,8 @@ public class T17ScrollRect : ScrollRect {
 		{
 			// Only the vertical target is smoothed, and the horizontal one is dropped. The back
 			// speed is used only after a manual scroll that has left the target off view.
-			bool bUsingFastSpeed = !m_bManuallyScrolled || IsItemVisible(target, false);
-			m_currentScrollSpeed = bUsingFastSpeed ? m_SmoothScrollSpeed : m_SmoothScrollBackSpeed;
+			bool bUseNormalSpeed = !m_bManuallyScrolled || IsItemVisible(target, false);
+			m_currentScrollSpeed = bUseNormalSpeed ? m_SmoothScrollSpeed : m_SmoothScrollBackSpeed;
 			m_targetNormalisedHeight = targetNormalisedPos.y;
 			m_bMovingToTarget = true;
 		}
