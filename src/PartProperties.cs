@@ -766,8 +766,8 @@ public class PartProperties : MonoBehaviour
         {
             if (! liquidContainer.CanBeConnectedTo()) return;
             int targetPortNumber = liquidContainer.GetPortNumber( pipeConnectionPort );
-            // targetPortNumber is checked again so an occupied target port gives a warning instead of a
-            // silent no-op.
+            // targetPortNumber is checked again so an occupied target port gives a warning instead
+            // of a silent no-op.
             if ( liquidContainer && targetPortNumber >= 0 && ! liquidContainer.IsPortFree( targetPortNumber ) )
             {
                 MaterialUI.DialogManager.ShowAlert(ScriptLocalization.Warnings.Pipe_Port_Occupied, ScriptLocalization.Warnings.Warning, MaterialUI.MaterialIconHelper.GetIcon( MaterialIconEnum.WARNING ) );
